@@ -1,0 +1,21 @@
+using UnityEngine;
+using Landfall.TABS;
+
+public class AddDeflectOnSwing : MonoBehaviour
+{
+	private MeleeWeapon meleeWeapon;
+	private Unit unit;
+
+	public void Start()
+	{
+		meleeWeapon = base.gameObject.GetComponentInChildren<MeleeWeapon>();
+		unit = meleeWeapon.connectedData.unit;
+		Collider[] componentsInChildren = meleeWeapon.GetComponentsInChildren<Collider>();
+		foreach (Collider comyponent in componentsInChildren)
+		{
+			comyponent.gameObject.AddComponent<DeflectOnSwingBehaviour>().meleeWeapon = meleeWeapon;
+		}
+		
+	}
+	
+}
