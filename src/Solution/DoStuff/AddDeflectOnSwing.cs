@@ -11,9 +11,9 @@ public class AddDeflectOnSwing : MonoBehaviour
 		meleeWeapon = base.gameObject.GetComponentInChildren<MeleeWeapon>();
 		unit = meleeWeapon.connectedData.unit;
 		Collider[] componentsInChildren = meleeWeapon.GetComponentsInChildren<Collider>();
-		foreach (Collider comyponent in componentsInChildren)
+		foreach (Collider component in componentsInChildren)
 		{
-			comyponent.gameObject.AddComponent<DeflectOnSwingBehaviour>().meleeWeapon = meleeWeapon;
+			component.gameObject.AddComponent<DeflectOnSwingBehaviour>().meleeWeapon = meleeWeapon;
 		}
 		
 	}
