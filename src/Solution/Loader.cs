@@ -19,10 +19,10 @@ namespace MeleeDeflect
 
         IEnumerator Call()
         {
-            yield return new WaitUntil((() => FindObjectOfType<ServiceLocator>() != null));
-            yield return new WaitUntil((() => ServiceLocator.GetService<ISaveLoaderService>() != null));
+            yield return new WaitUntil(() => FindObjectOfType<ServiceLocator>() != null);
+            yield return new WaitUntil(() => ServiceLocator.GetService<ISaveLoaderService>() != null);
             yield return new WaitForSeconds(1f);
-            var temp = ContentDatabase.Instance().LandfallContentDatabase; 
+            _ = ContentDatabase.Instance().LandfallContentDatabase;
             var harmony = new Harmony("MeleeDeflect");
             harmony.PatchAll();
             Debug.Log("Loading MeleeDeflect");

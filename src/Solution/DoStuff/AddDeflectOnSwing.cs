@@ -8,7 +8,7 @@ public class AddDeflectOnSwing : MonoBehaviour
 
 	public void Start()
 	{
-		meleeWeapon = base.gameObject.GetComponentInChildren<MeleeWeapon>();
+		meleeWeapon = gameObject.GetComponentInChildren<MeleeWeapon>();
 		unit = meleeWeapon.connectedData.unit;
 		Collider[] componentsInChildren = meleeWeapon.GetComponentsInChildren<Collider>();
 		foreach (Collider component in componentsInChildren)
