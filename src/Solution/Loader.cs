@@ -26,8 +26,8 @@ namespace MeleeDeflect
             var harmony = new Harmony("MeleeDeflect");
             harmony.PatchAll();
             Debug.Log("Loading MeleeDeflect");
-            GameObject[] marray = Resources.FindObjectsOfTypeAll<GameObject>();
-            foreach (GameObject obj in marray)
+            GameObject[] allObjects = Resources.FindObjectsOfTypeAll<GameObject>();
+            foreach (GameObject obj in allObjects)
             {
                 if (obj.GetComponentInChildren<MeleeWeapon>())
                 {
